@@ -27,6 +27,9 @@ public class Dialogue : MonoBehaviour
 	
 	public static void Hide()
 	{
+		var vector = instance.transform.localPosition;
+		vector.y = 10000f;
+		instance.transform.localPosition = vector;
 	}
 	
 	public static void Unhide()

@@ -1,0 +1,9 @@
+#region enums
+
+public enum eDifficulty
+{
+    easy,
+    medium,
+    hard
+}
+#endregion

@@ -1,0 +1,8 @@
+#region enums
+
+public enum eParty
+{
+    player,
+    enemy
+}
+#endregion

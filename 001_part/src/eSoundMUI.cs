@@ -1,0 +1,7 @@
+#region enums
+
+public enum eSoundMUI
+{
+    open
+}
+#endregion

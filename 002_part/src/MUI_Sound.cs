@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MUI_Sound : MonoBehaviour
+{
+	public AudioClip[] clips;
+	[NonSerialized]
+	public static MUI_Sound instance;
+	
+	public virtual void Awake()
+	{
+		instance = this;
+	}
+	
+	public static void Play(eSoundMUI sound)
+	{
+		((AudioSource)instance.GetComponent(typeof(AudioSource))).PlayOneShot(instance.clips[(int)sound]);
+	}
+}
