@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class Scene
 {
-	public static List<GameObject> objects = new List<GameObject>();
+	private static List<GameObject> objects = new List<GameObject>();
 	public static EnemyInfoWindow enemyInfo;
 	public static string talk = "#Anna\nWe cross the ford at dawn, before the fog lifts.\nStay close.\n#Borg\nUnderstood.";
 	
