@@ -26,6 +26,7 @@ public static class Scene
 	
 	public static void Build()
 	{
+		Time.deltaTime = 0.5f;
 		objects.Clear();
 		UnitManager.units.Clear();
 		var fade = Make<MUI_Fade>();
@@ -64,11 +65,7 @@ public static class Scene
 	public static void Main()
 	{
 		Build();
-		Time.deltaTime = 0.5f;
-		for (var i = 0; i < 3; i++)
-		{
-			Send("Update");
-		}
+		Send("Update");
 		Console.WriteLine(MUI_Fade.instance.text.text);
 		Console.WriteLine(enemyInfo.text.text);
 		Dialogue.Show(talk);

@@ -80,7 +80,6 @@ namespace UnityEngine
 	
 	public class AudioSource : Component
 	{
-		// Stands in for the sound device: keeps the clip it last played.
 		public AudioClip played;
 		
 		public void PlayOneShot(AudioClip clip)
@@ -105,8 +104,8 @@ namespace UnityEngine
 		public Vector3 position, localPosition;
 	}
 	
-	public struct Vector3 { public float x, y, z; }
-	public struct Color { public float r, g, b, a; }
+	public struct Vector3 { public float x, y; }
+	public struct Color { public float a; }
 	public static class Time { public static float deltaTime; }
 	
 	public static class Resources

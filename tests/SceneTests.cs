@@ -5,7 +5,6 @@ public class SceneTests
 {
 	public SceneTests()
 	{
-		Time.deltaTime = 0.5f;
 		Scene.Build();
 	}
 	
@@ -18,23 +17,23 @@ public class SceneTests
 	public void DialoguePagesThroughSpeakers()
 	{
 		var d = Dialogue.instance;
-		var first = "We cross the ford at dawn,\nbefore the fog lifts.";
 		Dialogue.Show(Scene.talk);
 		Assert.Same(MUI_Sound.instance.clips[0], Source(MUI_Sound.instance).played);
 		Assert.Equal("Captain Anna", d.textName.text);
-		Assert.Equal(first, d.text.text);
+		Assert.Equal("We cross the ford at dawn,\nbefore the fog lifts.", d.text.text);
 		Assert.NotNull(d.picture.mainTexture);
 		d.Next();
 		Assert.Equal("Stay close.", d.text.text);
-		d.Prev();
-		Assert.Equal(first, d.text.text);
-		d.Next();
 		d.Next();
 		Assert.Equal("Sergeant Borg", d.textName.text);
 		Assert.Equal("Understood.", d.text.text);
 		Assert.Null(d.picture.mainTexture);
 		Assert.True(d.buttonPrev.activeSelf);
 		Assert.True(d.buttonClose.activeSelf);
+		d.Prev();
+		Assert.Equal("Captain Anna", d.textName.text);
+		Assert.Equal("Stay close.", d.text.text);
+		d.Next();
 		d.Next();
 		Assert.False(Dialogue.IsOpen());
 	}

@@ -154,6 +154,15 @@ public class Dialogue : MonoBehaviour
 			dialogue.ShowName(lines[lineToShow]);
 			lineToShow++;
 		}
+		else
+		{
+			// A continued page shows its speaker, also when paged back to.
+			var n = Array.FindLastIndex(lines, lineToShow, l => l.StartsWith('#'));
+			if (n >= 0)
+			{
+				dialogue.ShowName(lines[n]);
+			}
+		}
 		var r0 = true;
 		var i = lineToShow;
 		while (i < lines.Length && (r0 && i < (lineToShow + maxLines)))
