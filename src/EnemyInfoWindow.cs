@@ -15,7 +15,7 @@ public class EnemyInfoWindow : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		box = (BoxCollider)GetComponent(typeof(BoxCollider));
+		box = GetComponent<BoxCollider>();
 		t = Trl.Get("tEnemiesLeft");
 	}
 	

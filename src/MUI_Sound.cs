@@ -15,6 +15,6 @@ public class MUI_Sound : MonoBehaviour
 	
 	public static void Play(eSoundMUI sound)
 	{
-		((AudioSource)instance.GetComponent(typeof(AudioSource))).PlayOneShot(instance.clips[(int)sound]);
+		instance.GetComponent<AudioSource>().PlayOneShot(instance.clips[(int)sound]);
 	}
 }

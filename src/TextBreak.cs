@@ -8,7 +8,7 @@ public class TextBreak : MonoBehaviour
 	
 	public virtual void BreakNow()
 	{
-		var mesh = (TextMesh)GetComponent(typeof(TextMesh));
+		var mesh = GetComponent<TextMesh>();
 		var chars = mesh.text.ToCharArray();
 		var start = 0;
 		var space = -1;

@@ -14,6 +14,6 @@ public class VoiceManager : MonoBehaviour
 	
 	public static void PlayClip(AudioClip clip)
 	{
-		((AudioSource)instance.GetComponent(typeof(AudioSource))).PlayOneShot(clip);
+		instance.GetComponent<AudioSource>().PlayOneShot(clip);
 	}
 }

@@ -38,9 +38,9 @@ namespace UnityEngine
 			return c;
 		}
 		
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : Component
 		{
-			return components.Find(type.IsInstanceOfType);
+			return (T)components.Find(c => c is T);
 		}
 		
 		public void SetActive(bool value)
@@ -66,9 +66,9 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
 		
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : Component
 		{
-			return gameObject.GetComponent(type);
+			return gameObject.GetComponent<T>();
 		}
 	}
 	

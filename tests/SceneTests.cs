@@ -10,7 +10,7 @@ public class SceneTests
 	
 	private static AudioSource Source(Component c)
 	{
-		return (AudioSource)c.GetComponent(typeof(AudioSource));
+		return c.GetComponent<AudioSource>();
 	}
 	
 	[Fact]
