@@ -35,8 +35,7 @@ public class Dialogue : MonoBehaviour
 	public static void Unhide()
 	{
 		var vector = instance.transform.localPosition;
-		var num = 0;
-		vector.y = (float)num;
+		vector.y = 0f;
 		instance.transform.localPosition = vector;
 	}
 	
@@ -105,12 +104,11 @@ public class Dialogue : MonoBehaviour
 	
 	public static bool IsVisible()
 	{
-		return instance ? instance.gameObject.activeSelf : false;
+		return instance && instance.gameObject.activeSelf;
 	}
 	
 	private void SetTextInternal(string t)
 	{
-		var dialogue = this;
 		hideGO.SetActive(false);
 		buttonClose.SetActive(false);
 		buttonNext.SetActive(false);
@@ -121,18 +119,17 @@ public class Dialogue : MonoBehaviour
 		t = text.text;
 		// The text is split after BreakNow so each array entry is one wrapped display line; a line
 		// starting with '#' names the next speaker.
-		lines = t.Split(new[] { '\n' });
+		lines = t.Split('\n');
 		lineToShow = 0;
 		step = 0;
-		dialogue.ShowLines();
+		ShowLines();
 	}
 	
 	private void ShowName(string t)
 	{
-		var chs = new[] { ' ', '\r' };
 		// The trimmed name is used both as the translation key and as the portrait path under
 		// Resources/Heads.
-		var varname = t.Replace('#', 't').TrimEnd(chs);
+		var varname = t.Replace('#', 't').TrimEnd(' ', '\r');
 		textName.text = Trl.Get(varname);
 		var texture = Resources.Load("Heads/" + varname) as Texture;
 		picture.SetTexture("_MainTex", texture);
@@ -140,7 +137,6 @@ public class Dialogue : MonoBehaviour
 	
 	private void ShowLines()
 	{
-		var dialogue = this;
 		var varstr = string.Empty;
 		if (step > 0)
 		{
@@ -151,7 +147,7 @@ public class Dialogue : MonoBehaviour
 		step++;
 		if (lines[lineToShow].Length > 0 && lines[lineToShow][0] == '#')
 		{
-			dialogue.ShowName(lines[lineToShow]);
+			ShowName(lines[lineToShow]);
 			lineToShow++;
 		}
 		else
@@ -160,12 +156,12 @@ public class Dialogue : MonoBehaviour
 			var n = Array.FindLastIndex(lines, lineToShow, l => l.StartsWith('#'));
 			if (n >= 0)
 			{
-				dialogue.ShowName(lines[n]);
+				ShowName(lines[n]);
 			}
 		}
 		var r0 = true;
 		var i = lineToShow;
-		while (i < lines.Length && (r0 && i < (lineToShow + maxLines)))
+		while (i < lines.Length && r0 && i < lineToShow + maxLines)
 		{
 			if (lines[i].Length > 0 && lines[i][0] == '#')
 			{
@@ -194,10 +190,9 @@ public class Dialogue : MonoBehaviour
 	
 	public virtual void Next()
 	{
-		var dialogue = this;
 		if (lineToShow < lines.Length)
 		{
-			dialogue.ShowLines();
+			ShowLines();
 		}
 		else
 		{
@@ -207,14 +202,13 @@ public class Dialogue : MonoBehaviour
 	
 	public virtual void Prev()
 	{
-		var dialogue = this;
 		if (step > 1)
 		{
 			// Steps back two because ShowLines increments step again, so showing page n-1 lands
 			// step back on n-1.
 			step -= 2;
 			lineToShow = savePoints[step];
-			dialogue.ShowLines();
+			ShowLines();
 		}
 	}
 }

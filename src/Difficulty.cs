@@ -11,7 +11,7 @@ public class Difficulty : MonoBehaviour
 		// Objects needing a harder setting than the player chose are removed at start.
 		if (Player.GetDifficulty() < (int)dif)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 }

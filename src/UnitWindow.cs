@@ -14,6 +14,6 @@ public class UnitWindow : MonoBehaviour
 	
 	public static bool IsVisible()
 	{
-		return instance ? instance.gameObject.activeSelf : false;
+		return instance && instance.gameObject.activeSelf;
 	}
 }
