@@ -129,15 +129,15 @@ public class Dialogue : MonoBehaviour
 	{
 		// The trimmed name is used both as the translation key and as the portrait path under
 		// Resources/Heads.
-		var varname = t.Replace('#', 't').TrimEnd(' ', '\r');
-		textName.text = Trl.Get(varname);
-		var texture = Resources.Load("Heads/" + varname) as Texture;
+		var key = t.Replace('#', 't').TrimEnd(' ', '\r');
+		textName.text = Trl.Get(key);
+		var texture = Resources.Load("Heads/" + key) as Texture;
 		picture.SetTexture("_MainTex", texture);
 	}
 	
 	private void ShowLines()
 	{
-		var varstr = string.Empty;
+		var pageText = string.Empty;
 		if (step > 0)
 		{
 			// Records where each page after the first starts; step 0's start stays 0 from the
@@ -159,13 +159,13 @@ public class Dialogue : MonoBehaviour
 				ShowName(lines[n]);
 			}
 		}
-		var r0 = true;
+		var sameSpeaker = true;
 		var i = lineToShow;
-		while (i < lines.Length && r0 && i < lineToShow + maxLines)
+		while (i < lines.Length && sameSpeaker && i < lineToShow + maxLines)
 		{
 			if (lines[i].Length > 0 && lines[i][0] == '#')
 			{
-				r0 = false;
+				sameSpeaker = false;
 				// Cancels the later += maxLines so the next page starts at this speaker line, e.g.
 				// i = 7, maxLines = 10 gives -3, then 7.
 				lineToShow = i - maxLines;
@@ -174,18 +174,18 @@ public class Dialogue : MonoBehaviour
 			{
 				if (i != lineToShow)
 				{
-					varstr += "\n";
+					pageText += "\n";
 				}
-				varstr += lines[i];
+				pageText += lines[i];
 			}
 			i++;
 		}
 		lineToShow += maxLines;
-		text.text = varstr;
+		text.text = pageText;
 		buttonPrev.SetActive(step > 1);
-		var r1 = lineToShow < lines.Length;
-		buttonNext.SetActive(r1);
-		buttonClose.SetActive(!r1);
+		var hasMore = lineToShow < lines.Length;
+		buttonNext.SetActive(hasMore);
+		buttonClose.SetActive(!hasMore);
 	}
 	
 	public virtual void Next()
